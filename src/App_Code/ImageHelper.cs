@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Linq;
 
 namespace WACommon.Web
 {
@@ -21,7 +20,7 @@ namespace WACommon.Web
             {
                 graphics.DrawImage(source, 0, 0, size.Width, size.Height);
                 parameters.Param[0] = new EncoderParameter(Encoder.Quality, (long)quality);
-                ImageCodecInfo jpeg = ImageCodecInfo.GetImageEncoders().First(codec => codec.FormatID == ImageFormat.Jpeg.Guid);
+                ImageCodecInfo jpeg = System.Array.Find(ImageCodecInfo.GetImageEncoders(), codec => codec.FormatID == ImageFormat.Jpeg.Guid);
                 target.Save(targetPath, jpeg, parameters);
             }
         }
