@@ -16,10 +16,9 @@ public partial class Project_UploadImageTest : System.Web.UI.Page
         {
 
             HttpPostedFile file = Request.Files["ProjectAvatar"];
-            System.Guid guid = System.Guid.NewGuid();
             // Substring(10) drops the first ten characters of the GUID string, so the name keeps
             // 26 of its 36 characters and a fresh GUID per upload keeps names apart.
-            string midFileName = guid.ToString().Substring(10);
+            string midFileName = Guid.NewGuid().ToString().Substring(10);
             string originalPath = "ProjectPics/" + midFileName + "_Original.jpg";//取得原图地址
             // The original must be saved first, because every preview below is resized from this
             // saved file, not from the upload stream.
